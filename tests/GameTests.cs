@@ -213,7 +213,7 @@ public class GameTests
             At("pfairy").position = At("plane").position;
             Run(1);
             Assert.Equal(explosions + 1, Clones("explosion"));
-            if (point < 4) Assert.Equal(point * 0.8f, At("scorebar").localScale.x, 3);
+            Assert.Equal(point < 4 ? (point * 0.8f, 0) : (0, 0.15f), (At("scorebar").localScale.x, At("levelbar").localScale.x));
             At("pfairy").position = new Vector3(0, -30, 1);
             Run(1);
             Assert.Equal(9.8f, At("pfairy").position.y, 3);

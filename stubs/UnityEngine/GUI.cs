@@ -27,7 +27,7 @@ namespace UnityEngine
         public static void DrawLine(Vector3 start, Vector3 end) { }
     }
 
-    // Every clip lasts the same length; playing the clip that already plays leaves it running.
+    // Every clip lasts the same length.
     public class Animation : Component
     {
         public float length = 1;
@@ -38,7 +38,6 @@ namespace UnityEngine
 
         public void Play(string animation)
         {
-            if (animation == clip && isPlaying) return;
             clip = animation;
             endTime = Time.time + length;
         }
