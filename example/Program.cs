@@ -25,9 +25,7 @@ while (!Engine.quit && (line = Console.ReadLine()) != null)
         Input.mousePosition = new Vector3(x, y, 0);
         held = words.Skip(3);
     }
-    Input.held.Clear();
-    Input.held.UnionWith(held);
-    for (; frames > 0 && !Engine.quit; frames--) Engine.Frame();
+    Scenes.Run(frames, held);
     Console.Write(Scenes.Describe());
 }
 if (Engine.quit) Console.WriteLine("quit");

@@ -1,5 +1,6 @@
 // The engine's part of loading the game: its five scenes, built in code under the level indexes that
 // the scripts' LoadLevel calls imply, and what the start prints of the scene.
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using UnityEngine;
@@ -105,6 +106,14 @@ public static class Scenes
     static void Lose() => Make("lose").AddComponent<losescreen>();
 
     static void Credits() => Make("credits").AddComponent<creditscreen>();
+
+    // Runs the frames with these keys and buttons held, until the game quits.
+    public static void Run(int frames, IEnumerable<string> held)
+    {
+        Input.held.Clear();
+        Input.held.UnionWith(held);
+        for (; frames > 0 && !Engine.quit; frames--) Engine.Frame();
+    }
 
     // The scene index, what the GUI drew in the last frame, then each object; clones counted by name.
     public static string Describe()

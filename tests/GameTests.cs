@@ -16,12 +16,7 @@ public class GameTests
         Engine.Load(0);
     }
 
-    static void Run(int frames, params string[] held)
-    {
-        Input.held.Clear();
-        Input.held.UnionWith(held);
-        for (; frames > 0; frames--) Engine.Frame();
-    }
+    static void Run(int frames, params string[] held) => Scenes.Run(frames, held);
 
     static void StartGame() => Run(1, "mouse0");
 
@@ -108,7 +103,7 @@ public class GameTests
         StartGame();
         Run(1);
         Assert.Equal("shkhead", At("boss").animation.clip);
-        var bullet = Object.Instantiate(((bScript)At("plane").GetComponent(typeof(bScript))).bullet, At("boss").position, Quaternion.identity);
+        Object.Instantiate(((bScript)At("plane").GetComponent(typeof(bScript))).bullet, At("boss").position, Quaternion.identity);
         int explosions = Clones("explosion");
         Run(1);
         Assert.Equal((99, "block", 0), (b2Script.bigDuckLife, At("boss").animation.clip, Clones("bullet")));

@@ -70,8 +70,8 @@ namespace UnityEngine
 
         static void Tell(Collider a, Collider b, string message)
         {
-            foreach (var script in a.gameObject.components.OfType<MonoBehaviour>()) script.Send(message, b);
-            foreach (var script in b.gameObject.components.OfType<MonoBehaviour>()) script.Send(message, a);
+            a.gameObject.Send(message, b);
+            b.gameObject.Send(message, a);
         }
 
         // The nearest box on the ray within the distance, and the point where the ray enters it.
