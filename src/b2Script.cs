@@ -35,10 +35,9 @@ public override void Update()
         
          	// Each kill adds 10 to the sinking speed used above.
          	metSpeed += 10;
-            Transform boop = null;
-            boop = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-            boop = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-            boop = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
             // Sets the shared win timer in pupScript once the enemy is dead.
             pupScript.winTimerer=100;
             bigDuckLife = 0;
@@ -87,14 +86,12 @@ public override void OnTriggerEnter(Collider otherObject)
             animation.CrossFade("hit");
             // A "butterfly" contact costs cLife rather than enemy health.
             cScript.cLife-=1;
-           Transform bom = null;
-           bom = (Transform)Instantiate(hitexplosion, transform.position, transform.rotation);
-           bom = (Transform)Instantiate(hitexplosion, transform.position, transform.rotation);
-           bom = (Transform)Instantiate(hitexplosion, transform.position, transform.rotation);
-           Transform bum = null;
-           bum = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-           bum = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-           bum = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+           Instantiate(hitexplosion, transform.position, transform.rotation);
+           Instantiate(hitexplosion, transform.position, transform.rotation);
+           Instantiate(hitexplosion, transform.position, transform.rotation);
+           Instantiate(explosion, transform.position, transform.rotation);
+           Instantiate(explosion, transform.position, transform.rotation);
+           Instantiate(explosion, transform.position, transform.rotation);
         }
         
         if (otherObject.gameObject.tag == "bullet")
@@ -102,10 +99,8 @@ public override void OnTriggerEnter(Collider otherObject)
                
                 animation.CrossFade("block");
               
-          	  Transform than = null;
-            than = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-           	Transform thang = null;
-            thang = (Transform)Instantiate(hitexplosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(hitexplosion, transform.position, transform.rotation);
             Destroy(otherObject.gameObject);
             // Each bullet removes one point of health, so a fresh 100 takes 101 hits to go below
             // zero.

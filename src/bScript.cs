@@ -47,10 +47,9 @@ public override void Start()
     // main camera and sinking the plane at 20 units per second.
     if(bLife < 1 )
     {
-    	 Transform sum = null;
-            sum = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-            sum = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-            sum = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
             pupScript.loseTime+=3;
      	Camera.main.SendMessage("fadeOut");
         int speed = 20;
@@ -138,27 +137,19 @@ public override void OnTriggerEnter(Collider otherObject)
         if(otherObject.gameObject.tag == "b2fly")
         {
             
-           Transform bum = null;
-           bum = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-           Transform bom= null;
-           bom = (Transform)Instantiate(hitexplosion, transform.position, transform.rotation);
-           Transform bim = null;
-           bim = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-           Transform bam = null;
-           bam = (Transform)Instantiate(hitexplosion, transform.position, transform.rotation);
+           Instantiate(explosion, transform.position, transform.rotation);
+           Instantiate(hitexplosion, transform.position, transform.rotation);
+           Instantiate(explosion, transform.position, transform.rotation);
+           Instantiate(hitexplosion, transform.position, transform.rotation);
    
             bLife-=1;// hit with air force
         }
         if(otherObject.gameObject.tag == "building")
         {
-           Transform bum = null;
-           bum = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-           Transform bom= null;
-           bom = (Transform)Instantiate(hitexplosion, transform.position, transform.rotation);
-           Transform bim = null;
-           bim = (Transform)Instantiate(explosion, transform.position, transform.rotation);
-           Transform bam = null;
-           bam = (Transform)Instantiate(hitexplosion, transform.position, transform.rotation);
+           Instantiate(explosion, transform.position, transform.rotation);
+           Instantiate(hitexplosion, transform.position, transform.rotation);
+           Instantiate(explosion, transform.position, transform.rotation);
+           Instantiate(hitexplosion, transform.position, transform.rotation);
    
             bLife-=1;
         }

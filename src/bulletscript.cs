@@ -46,11 +46,10 @@ public class bulletscript : MonoBehaviour
     
      public override void OnTriggerEnter(Collider otherObject)
     {
-    Transform bim = null;
         // A bullet that hits the enemy leaves an explosion; a building removes it with no effect.
         if(otherObject.gameObject.tag == "b2fly")
         {
-            bim = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
             Destroy(transform.gameObject);
         }
         

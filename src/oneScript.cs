@@ -39,8 +39,7 @@ public override void Update()
         if(otherObject.gameObject.tag == "butterfly")
         {
         
-         	Transform bob = null;
-            bob = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+            Instantiate(explosion, transform.position, transform.rotation);
             
           
         }

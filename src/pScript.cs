@@ -17,18 +17,15 @@ public class pScript : MonoBehaviour {
 	/// One instance per frame, never destroyed here, so the trail's length depends on frame rate.
 	/// </summary>
 	public virtual void  LateUpdate (){
-		Transform txp = null;
-		txp = ((Transform)(GameObject.Instantiate(life, transform.position, transform.rotation)));
+		GameObject.Instantiate(life, transform.position, transform.rotation);
 	}
 
 	public virtual void  OnTriggerEnter ( Collider otherObject  ){
 		if((otherObject.gameObject.tag == "butterfly")){
-			Transform txp = null;
-			txp = ((Transform)(GameObject.Instantiate(explosion, transform.position, transform.rotation)));
+			GameObject.Instantiate(explosion, transform.position, transform.rotation);
 		}
 		if((otherObject.gameObject.tag == "cursor")){
-			Transform txp = null;
-			txp = ((Transform)(GameObject.Instantiate(wexplosion, transform.position, transform.rotation)));
+			GameObject.Instantiate(wexplosion, transform.position, transform.rotation);
 		}
 	}
 

@@ -56,11 +56,10 @@ public class pupScript : MonoBehaviour {
 		// theScore so the refill stops.
 		if(winTimerer >= 2){
 			winTimerer--;
-			Transform txp = null;
-			txp = ((Transform)(GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation)));
-			txp = ((Transform)(GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation)));
-			txp = ((Transform)(GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation)));
-			txp = ((Transform)(GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation)));
+			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
+			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
+			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
+			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
 			theScore = 0;
 		}
 		// Reached only after the burst counts down to exactly 1; starts the next level.
@@ -87,11 +86,10 @@ public class pupScript : MonoBehaviour {
 		if(winTime >= 95){
 			levelPoints = playerPoints;
 			int i = 0;
-			Transform txp = null;
-			txp = ((Transform)(GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation)));
-			txp = ((Transform)(GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation)));
-			txp = ((Transform)(GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation)));
-			txp = ((Transform)(GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation)));
+			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
+			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
+			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
+			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
 		}
 		// Any value of 200 or more restarts the countdown at 2, giving one frame at 1 before the
 		// loss level loads.

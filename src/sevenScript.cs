@@ -13,8 +13,7 @@ public class sevenScript : MonoBehaviour {
 	/// Spawns a trail piece every frame at this object's pose; nothing here removes them.
 	/// </summary>
 	public virtual void  LateUpdate (){
-		Transform txp = null;
-		txp = ((Transform)(GameObject.Instantiate(life, transform.position, transform.rotation)));
+		GameObject.Instantiate(life, transform.position, transform.rotation);
 	}
 
 	/// <summary>
@@ -22,12 +21,10 @@ public class sevenScript : MonoBehaviour {
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider otherObject  ){
 		if((otherObject.gameObject.tag == "butterfly")){
-			Transform txp = null;
-			txp = ((Transform)(GameObject.Instantiate(explosion, transform.position, transform.rotation)));
+			GameObject.Instantiate(explosion, transform.position, transform.rotation);
 		}
 		if((otherObject.gameObject.tag == "cursor")){
-			Transform txp = null;
-			txp = ((Transform)(GameObject.Instantiate(wexplosion, transform.position, transform.rotation)));
+			GameObject.Instantiate(wexplosion, transform.position, transform.rotation);
 		}
 	}
 

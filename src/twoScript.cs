@@ -34,8 +34,7 @@ public class twoScript : MonoBehaviour {
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider otherObject  ){
 		if((otherObject.gameObject.tag == "butterfly")){
-			Transform txp = null;
-			txp = ((Transform)(GameObject.Instantiate(explosion, transform.position, transform.rotation)));
+			GameObject.Instantiate(explosion, transform.position, transform.rotation);
 		}
 	}
 
