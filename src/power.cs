@@ -15,12 +15,11 @@ public class power : MonoBehaviour {
 	}
 
 	public virtual void  Start (){
-		myParticles = ((ParticleSystem)(((Component)(this)).GetComponent(typeof(ParticleSystem))));
+		myParticles = (ParticleSystem)GetComponent(typeof(ParticleSystem));
 	}
 
 	public virtual void  Update (){
 		maxEnergy = pupScript.multiplier;
-		float txp = pupScript.multiplier;
 		// When both keys are held in one frame, Stop runs after Play and wins.
 		if(Input.GetKey("p")){
 			myParticles.Play();

@@ -85,7 +85,6 @@ public class pupScript : MonoBehaviour {
 		// or after each speed-up.
 		if(winTime >= 95){
 			levelPoints = playerPoints;
-			int i = 0;
 			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
 			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
 			GameObject.Instantiate(hitexplosion, new Vector3(Random.Range(-20, 20), Random.Range(-20, 20), 0), transform.rotation);
@@ -108,7 +107,7 @@ public class pupScript : MonoBehaviour {
 
 	public virtual void  OnGUI (){
 		GUI.skin = customSkin;
-		GUI.Label(new Rect(50, 50, 400, 400), (string.Empty + b2Script.bigDuckLife));
+		GUI.Label(new Rect(50, 50, 400, 400), b2Script.bigDuckLife.ToString());
 	}
 
 	public virtual void  Main (){
