@@ -21,10 +21,10 @@ public class pScript : MonoBehaviour {
 	}
 
 	public virtual void  OnTriggerEnter ( Collider otherObject  ){
-		if((otherObject.gameObject.tag == "butterfly")){
+		if(otherObject.gameObject.tag == "butterfly"){
 			GameObject.Instantiate(explosion, transform.position, transform.rotation);
 		}
-		if((otherObject.gameObject.tag == "cursor")){
+		if(otherObject.gameObject.tag == "cursor"){
 			GameObject.Instantiate(wexplosion, transform.position, transform.rotation);
 		}
 	}

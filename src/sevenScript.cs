@@ -20,10 +20,10 @@ public class sevenScript : MonoBehaviour {
 	/// Both checks run, but a collider has one tag, so at most one effect spawns per contact.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider otherObject  ){
-		if((otherObject.gameObject.tag == "butterfly")){
+		if(otherObject.gameObject.tag == "butterfly"){
 			GameObject.Instantiate(explosion, transform.position, transform.rotation);
 		}
-		if((otherObject.gameObject.tag == "cursor")){
+		if(otherObject.gameObject.tag == "cursor"){
 			GameObject.Instantiate(wexplosion, transform.position, transform.rotation);
 		}
 	}

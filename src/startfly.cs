@@ -9,11 +9,11 @@ public class startfly : MonoBehaviour {
 	}
 
 	public virtual void  Update (){
-		float txp = metSpeed * Time.deltaTime;
+		float step = metSpeed * Time.deltaTime;
 		// Moves along local down; wrapping checks world x, so the object's rotation must carry
 		// that motion toward +x.
-		transform.Translate(Vector3.down * txp);
-		if(!(transform.position.x < 120)){
+		transform.Translate(Vector3.down * step);
+		if(transform.position.x >= 120){
 			int newX = -120;
 			Vector3 pos = transform.position;
 			pos.x = newX;

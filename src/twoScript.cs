@@ -11,13 +11,13 @@ public class twoScript : MonoBehaviour {
 	}
 
 	public virtual void  Update (){
-		float txp = metSpeed * Time.deltaTime;
+		float step = metSpeed * Time.deltaTime;
 		// Moves diagonally in local space at equal speed on both axes.
-		transform.Translate(Vector3.right * txp);
-		transform.Translate(Vector3.down * txp);
+		transform.Translate(Vector3.right * step);
+		transform.Translate(Vector3.down * step);
 		// At x of 40 or more, wraps to -40 with a new height; Random.Range on ints excludes 90, so
 		// y is 9 to 89.
-		if(!(transform.position.x < 40)){
+		if(transform.position.x >= 40){
 			int newX = -40;
 			Vector3 pos = transform.position;
 			pos.x = newX;
@@ -33,7 +33,7 @@ public class twoScript : MonoBehaviour {
 	/// Only butterflies trigger an effect; the cursor does not.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider otherObject  ){
-		if((otherObject.gameObject.tag == "butterfly")){
+		if(otherObject.gameObject.tag == "butterfly"){
 			GameObject.Instantiate(explosion, transform.position, transform.rotation);
 		}
 	}
