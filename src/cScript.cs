@@ -16,7 +16,7 @@ public class cScript : MonoBehaviour
     public Transform hitexplosion;
     
     
-public override void onAwake()
+public override void Awake()
     {
        
     }
