@@ -37,6 +37,7 @@ public override void Start()
     	moveSpeed = 6;
     	rotationSpeed= 1;
     	mover=15;
+    	bLife = 1;
        
         
     }

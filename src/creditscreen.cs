@@ -14,7 +14,7 @@ public override void Update()
 			Application.Quit();
 		}
        // Clicking starts the game scene at index 1, and escape quits.
-       if (Input.GetMouseButton (0)) // hit to go to next level
+       if (Input.GetMouseButtonDown (0)) // hit to go to next level
            {
                Application.LoadLevel( 1);
            }

@@ -13,7 +13,7 @@ public override void Update()
 			Application.Quit();
 		}
        // Clicking loads the scene at index 4, which the prompt calls credits.
-       if (Input.GetMouseButton (0)) // hit to go to next level
+       if (Input.GetMouseButtonDown (0)) // hit to go to next level
            {
                Application.LoadLevel( 4);
            }

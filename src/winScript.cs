@@ -20,7 +20,7 @@ public class winScript : MonoBehaviour {
 		if(Input.GetKey("escape")){
 			Application.Quit();
 		}
-		if(Input.GetMouseButton(0)){
+		if(Input.GetMouseButtonDown(0)){
 			Application.LoadLevel(4);
 		}
 	}

@@ -145,7 +145,8 @@ public class GameTests
         Run(90, "space");
         Assert.Equal(1, Engine.level);
         Assert.True(At("boss").position.y < y - 10);
-        Run(10, "space");
+        At("plane").position = At("building").position;
+        Run(10, "space", "mouse0");
         Assert.Equal(2, Engine.level);
         Run(280);
         Assert.Equal(new[] { "You...Win.", "Click for credits" }, GUI.drawn.Skip(1));
@@ -154,6 +155,9 @@ public class GameTests
         Assert.True(Alpha("fade") > 0.1f);
         Run(1, "mouse0");
         Assert.Equal(4, Engine.level);
+        Run(1);
+        Run(2, "mouse0");
+        Assert.Equal((1, 1, 0), (Engine.level, bScript.bLife, pupScript.loseTime));
     }
 
     [Theory]
@@ -170,11 +174,11 @@ public class GameTests
         Assert.True(At("plane").position.y < At(into).position.y - 2 && Alpha("fade") > 0);
         Run(85);
         Assert.Equal(1, Engine.level);
-        Run(10);
+        Run(10, "mouse0");
         Assert.Equal((3, 1), (Engine.level, bScript.bLife));
         Run(1);
         Assert.Equal(new[] { "Kill Kong", "Click for credits" }, GUI.drawn);
-        Run(1, "mouse0");
+        Run(2, "mouse0");
         Assert.Equal(4, Engine.level);
     }
 

@@ -52,6 +52,8 @@ namespace UnityEngine
             }
             doomed.Clear();
             Time.time += Time.deltaTime;
+            Input.heldBefore.Clear();
+            Input.heldBefore.UnionWith(Input.held);
             if (pending is int next)
             {
                 pending = null;
@@ -77,10 +79,13 @@ namespace UnityEngine
     {
         // Key names as the scripts read them, and "mouse0" for the left button.
         public static readonly HashSet<string> held = new();
+        internal static readonly HashSet<string> heldBefore = new();
         public static Vector3 mousePosition;
 
         public static bool GetKey(string name) => held.Contains(name);
         public static bool GetMouseButton(int button) => held.Contains("mouse" + button);
+        // Only in the frame where the button goes down.
+        public static bool GetMouseButtonDown(int button) => GetMouseButton(button) && !heldBefore.Contains("mouse" + button);
     }
 
     public static class Screen
