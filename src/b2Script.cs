@@ -33,7 +33,7 @@ public override void Update()
         if( bigDuckLife < 0)
         {
         
-         	// Each kill adds 10 to the sinking speed used above.
+         	// The kill adds 10 to the sinking speed used above.
          	metSpeed += 10;
             Instantiate(explosion, transform.position, transform.rotation);
             Instantiate(explosion, transform.position, transform.rotation);
@@ -104,7 +104,7 @@ public override void OnTriggerEnter(Collider otherObject)
             Destroy(otherObject.gameObject);
             // Each bullet removes one point of health, so a fresh 100 takes 101 hits to go below
             // zero.
-            bigDuckLife -=1;// hit with bullet
+            if(metSpeed == 0) bigDuckLife -=1;// hit with bullet
             }
     }
 
