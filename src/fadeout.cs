@@ -26,7 +26,9 @@ public class fadeout : MonoBehaviour
         GUI.color = thisColor;
         GUI.depth = drawDepth;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
-        // The win text is drawn after the fade texture, so the fade's alpha also applies to it.
+        // The win text is drawn opaque over the fade texture.
+        thisColor.a = 1;
+        GUI.color = thisColor;
         GUI.skin = customSkin;
         GUI.Label(new Rect(200, 150, 600, 400), "You...Win.");
        	GUI.Label(new Rect(200, 250, 300, 400), "Click for credits");
