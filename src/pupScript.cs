@@ -44,6 +44,7 @@ public class pupScript : MonoBehaviour {
 		mmulti = 0;
 		playerScore = 0;
 		loseTime = 0;
+		winTimerer = 0;
 	}
 
 	public virtual void  Update (){

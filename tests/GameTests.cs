@@ -183,6 +183,26 @@ public class GameTests
     }
 
     [Fact]
+    public void LosingBeforeTheWinLoadsStartsTheNextGameWithoutTheWinCountdown()
+    {
+        StartGame();
+        var bullet = ((bScript)At("plane").GetComponent(typeof(bScript))).bullet;
+        for (int shot = 0; shot < 101; shot++)
+        {
+            if (shot == 40) At("plane").position = At("building").position;
+            Object.Instantiate(bullet, At("boss").position, Quaternion.identity);
+            Run(1, "space");
+        }
+        Run(60);
+        Assert.Equal(3, Engine.level);
+        Run(1, "mouse0");
+        Run(1);
+        Run(1, "mouse0");
+        Run(100);
+        Assert.Equal(1, Engine.level);
+    }
+
+    [Fact]
     public void TheCreditsShowTheirLabelsAndAClickStartsAFreshFight()
     {
         Engine.Load(4);
