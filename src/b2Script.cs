@@ -103,7 +103,7 @@ public override void OnTriggerEnter(Collider otherObject)
             Instantiate(hitexplosion, transform.position, transform.rotation);
             Destroy(otherObject.gameObject);
             // Each bullet removes one point of health, so a fresh 100 takes 101 hits to go below
-            // zero.
+            // zero; once the boss sinks, bullets take no more.
             if(metSpeed == 0) bigDuckLife -=1;// hit with bullet
             }
     }
